@@ -1,0 +1,19 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace NorvaVo.NorvaVoWebService
+{
+    [DebuggerStepThroughAttribute]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(AnonymousType = true, Namespace = "http://webservice.mobilegateway.eNetworkManagementSystem.zenterix.com")]
+    public class getNmsServerInfoResponse
+    {
+        [XmlElementAttribute(IsNullable = true)]
+        public ServerInfoMDTO @return
+        {
+            get;
+            set;
+        }
+    }
+}

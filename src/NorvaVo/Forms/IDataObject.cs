@@ -1,0 +1,8 @@
+namespace NorvaVo.Forms
+{
+    interface IDataObject
+    {
+        byte[] DataObjectToByte();
+        void ByteToDataObject(string data);
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+using NorvaVo.Forms;
+
+namespace NorvaVo
+{
+    internal static class Program
+    {
+        [MTAThread]
+        private static void Main()
+        {
+            Application.Run(FormsCreator.Instance.LoginForm);
+        }
+    }
+}
