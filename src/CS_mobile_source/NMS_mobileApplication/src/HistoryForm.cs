@@ -149,7 +149,7 @@ namespace NorvaVo.Forms.HistoryForm
                                 listViewItem.SubItems.Add(alarm.createdOn.Value.AddHours(WebServiceCreator.Instance.ServerInfoMDTO.utcOffset).ToString("dd-MM-yy HH:mm:ss", LanguageCreator.Instance.Culture));
                             }
 
-                            if (alarm.status == (int)AlarmStatuses.Susspended)
+                            if (alarm.status == (int)StatusCreator.AlarmStatusId.Cleared)
                             {
                                 listViewItem.ImageIndex = 7;
                             }
