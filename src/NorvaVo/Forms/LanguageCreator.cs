@@ -50,7 +50,7 @@ namespace NorvaVo.Forms
 
         private void SetResourceManager()
         {
-            _resourceManager = new ResourceManager(_form, Assembly.GetExecutingAssembly());
+            _resourceManager = new ResourceManager(_form.Split(',')[0], Assembly.GetExecutingAssembly());
         }
         #endregion
 

@@ -19,7 +19,7 @@ namespace NorvaVo.Forms
 
         public ObjectSerializer(string fileName)
         {
-            _fileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "//" + fileName;
+            _fileName = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "//" + fileName;
 
             var des = new DESCryptoServiceProvider
                           {
