@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace NorvaVo.Tests
+{
+    /// <summary>
+    /// Runs test bodies on one UI thread (the forms live there) and pumps it while a job's result is awaited.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action action in Work.GetConsumingEnumerable())
+                    action();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally { done.Set(); }
+            });
+            done.Wait();
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds; fails after 20 s.</summary>
+        public static void WaitFor(Func<bool> condition, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("Timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>Waits for a message box, closes it and returns its message.</summary>
+        public static string CloseMessageBox()
+        {
+            Form box = null;
+            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "a message box");
+            var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.BeginInvoke(new MethodInvoker(box.Close));
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box), "the message box to close");
+            return text;
+        }
+    }
+}
