@@ -66,6 +66,7 @@ namespace NorvaVo.Components.AboutWindow
             this.aboutMainPanel.Name = "aboutMainPanel";
             this.aboutMainPanel.Size = new System.Drawing.Size(210, 154);
 
+            this.aboutSubMainPanel.BackColor = System.Drawing.SystemColors.Control;
             this.aboutSubMainPanel.Controls.Add(this.aboutCenterPanel);
             this.aboutSubMainPanel.Controls.Add(this.aboutBottomPanel);
             this.aboutSubMainPanel.Controls.Add(this.aboutTopPanel);
@@ -122,7 +123,7 @@ namespace NorvaVo.Components.AboutWindow
             this.aboutClientVersionLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.aboutClientVersionLabel.Location = new System.Drawing.Point(95, 34);
             this.aboutClientVersionLabel.Name = "aboutClientVersionLabel";
-            this.aboutClientVersionLabel.Size = new System.Drawing.Size(106, 12);
+            this.aboutClientVersionLabel.Size = new System.Drawing.Size(106, 14);
 
             this.aboutServerVersionLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top
                         | System.Windows.Forms.AnchorStyles.Left)
@@ -130,12 +131,12 @@ namespace NorvaVo.Components.AboutWindow
             this.aboutServerVersionLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.aboutServerVersionLabel.Location = new System.Drawing.Point(95, 20);
             this.aboutServerVersionLabel.Name = "aboutServerVersionLabel";
-            this.aboutServerVersionLabel.Size = new System.Drawing.Size(106, 12);
+            this.aboutServerVersionLabel.Size = new System.Drawing.Size(106, 14);
 
             this.aboutClientLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.aboutClientLabel.Location = new System.Drawing.Point(3, 34);
             this.aboutClientLabel.Name = "aboutClientLabel";
-            this.aboutClientLabel.Size = new System.Drawing.Size(86, 12);
+            this.aboutClientLabel.Size = new System.Drawing.Size(86, 14);
             this.aboutClientLabel.Text = "Client version:";
             this.aboutClientLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
 
@@ -145,14 +146,14 @@ namespace NorvaVo.Components.AboutWindow
             this.aboutProgramNameLabel.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.aboutProgramNameLabel.Location = new System.Drawing.Point(3, 3);
             this.aboutProgramNameLabel.Name = "aboutProgramNameLabel";
-            this.aboutProgramNameLabel.Size = new System.Drawing.Size(198, 12);
+            this.aboutProgramNameLabel.Size = new System.Drawing.Size(198, 16);
             this.aboutProgramNameLabel.Text = "NorvaVo Mobile Client";
             this.aboutProgramNameLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 
             this.aboutServerLabel.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
             this.aboutServerLabel.Location = new System.Drawing.Point(3, 20);
             this.aboutServerLabel.Name = "aboutServerLabel";
-            this.aboutServerLabel.Size = new System.Drawing.Size(86, 12);
+            this.aboutServerLabel.Size = new System.Drawing.Size(86, 14);
             this.aboutServerLabel.Text = "Server version:";
             this.aboutServerLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
 

@@ -934,6 +934,7 @@ namespace NorvaVo.Forms.DeviceDetailsForm
             ClearData();
 
             deviceDetailsTabControl.SelectedIndex = (int)TabPages.Summary;
+            DeviceDetailsTabControlSelectedIndexChanged(this, EventArgs.Empty);
         }
 
         private void DeviceDetailsTabControlSelectedIndexChanged(object sender, EventArgs e)

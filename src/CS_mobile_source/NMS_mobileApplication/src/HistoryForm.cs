@@ -179,6 +179,7 @@ namespace NorvaVo.Forms.HistoryForm
         public void HistoryFormActivated()
         {
             historyTabControl.SelectedIndex = (int)TabPages.Devices;
+            RefreshClick();
         }
 
         #endregion
