@@ -32,6 +32,12 @@ namespace NorvaVo.Tests
             _process.StandardOutput.ReadLine();
 
             Url = "http://localhost:" + Port;
+            Use();
+        }
+
+        /// <summary>Points the client at this server.</summary>
+        public void Use()
+        {
             WebServiceCreator.Instance.WebServiceNmsUrl = Url;
             WebServiceCreator.Instance.SetWebServiceNmsUrl();
         }

@@ -55,14 +55,28 @@ namespace NorvaVo.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Waits for a message box, closes it and returns its message.</summary>
+        /// <summary>Waits for the message box that a job shows, closes it and returns its message.</summary>
         public static string CloseMessageBox()
         {
-            Form box = null;
-            WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null, "a message box");
-            var text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-            box.BeginInvoke(new MethodInvoker(box.Close));
-            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box), "the message box to close");
+            string text = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null || text != null)
+                    return;
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.BeginInvoke(new MethodInvoker(box.Close));
+            };
+            timer.Start();
+            try
+            {
+                WaitFor(() => text != null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), "a message box");
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return text;
         }
     }

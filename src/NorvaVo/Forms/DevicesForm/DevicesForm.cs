@@ -85,6 +85,7 @@ namespace NorvaVo.Forms.DevicesForm
             failedDevicesListView.Items.Clear();
             _allCountOfAllDevices = _allCountOfFailedDevices = 0;
             _countOfAllDevices = _countOfFailedDevices = 0;
+            _getMoreAllDevicesIndex = _getMoreFailedDevicesIndex = -1;
             CountDevices();
         }
         #endregion

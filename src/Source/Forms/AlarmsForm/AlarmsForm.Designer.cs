@@ -383,6 +383,7 @@ namespace NorvaVo.Forms.AlarmsForm
         {
             alarmsListView.Items.Clear();
             _alarmsCount = _allAlarmsCount = 0;
+            _getMoreAlarmsIndex = -1;
             alarmsCountLabel.Text = _alarmsCount + " / " + _allAlarmsCount;
 
             _showFilters = false;
