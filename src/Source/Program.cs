@@ -9,6 +9,7 @@ namespace NorvaVo
         [MTAThread]
         private static void Main()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(FormsCreator.Instance.LoginForm);
         }
     }

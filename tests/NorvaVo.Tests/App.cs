@@ -59,6 +59,7 @@ namespace NorvaVo.Tests
 
         public static void Activate(ListView listView, int index)
         {
+            listView.SelectedItems.Clear();
             listView.Items[index].Selected = true;
             Call(listView, "OnItemActivate", EventArgs.Empty);
         }

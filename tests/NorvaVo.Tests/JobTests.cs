@@ -284,5 +284,154 @@ namespace NorvaVo.Tests
                 Assert.Equal("core-router-02", App.Text(details, "summaryNameLabel"));
             });
         }
+
+        [Fact]
+        public void AlarmsListPagesByTwentyAndFilter()
+        {
+            Ui.Run(() =>
+            {
+                App.LogIn(_stub);
+                Forms.MenuForm.AlarmsClick();
+                var alarms = Forms.AlarmsForm;
+                var list = App.Get<ListView>(alarms, "alarmsListView");
+
+                Ui.WaitFor(() => App.Text(alarms, "alarmsCountLabel") == "20 / 26", "the first alarms");
+                Assert.Equal(new[] { "edge-firewall-01", "Interface flapping", "07-12-26 23:02:00" }, App.Row(list, 0));
+                Assert.Equal(7, list.Items[0].ImageIndex);
+                Assert.Equal(new[] { "edge-firewall-02", "Service HTTP not responding", "07-12-26 20:59:00" }, App.Row(list, 1));
+                Assert.Equal(3, list.Items[1].ImageIndex);
+                Assert.Equal("Get more...", list.Items[20].Text);
+
+                App.Activate(list, 20);
+                Ui.WaitFor(() => App.Text(alarms, "alarmsCountLabel") == "26 / 26", "the next alarms");
+                Assert.Equal(26, list.Items.Count);
+                Assert.Equal(new[] { "app-server-04", "Service HTTP not responding", "01-12-26 16:39:00" }, App.Row(list, 20));
+
+                App.Click(alarms, "filtersLinkLabel");
+                Assert.Equal("Hide filters", App.Text(alarms, "filtersLinkLabel"));
+                Assert.False(App.Get<ComboBox>(alarms, "severityComboBox").Enabled);
+                App.Get<CheckBox>(alarms, "severityCheckBox").Checked = true;
+                App.Get<ComboBox>(alarms, "severityComboBox").SelectedIndex = 3;
+                App.Get<CheckBox>(alarms, "statusCheckBox").Checked = true;
+                App.Click(alarms, "applyButton");
+                Ui.WaitFor(() => App.Text(alarms, "alarmsCountLabel") == "3 / 3", "the new error alarms");
+                Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal(3, item.ImageIndex));
+
+                App.Click(alarms, "clearButton");
+                Ui.WaitFor(() => App.Text(alarms, "alarmsCountLabel") == "20 / 26", "all alarms again");
+                App.Click(alarms, "filtersLinkLabel");
+                Assert.Equal("Show filters", App.Text(alarms, "filtersLinkLabel"));
+            });
+        }
+
+        [Fact]
+        public void HistoryListsWhatWasOpenedNewestFirst()
+        {
+            Ui.Run(() =>
+            {
+                App.LogIn(_stub);
+                Forms.MenuForm.HistoryClick();
+                var history = Forms.HistoryForm;
+                Assert.True(App.Get<Label>(history, "noDevicesLabel").Visible);
+                App.Get<TabControl>(history, "historyTabControl").SelectedIndex = 1;
+                Assert.True(App.Get<Label>(history, "noAlarmsLabel").Visible);
+
+                history.DevicesClick();
+                App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
+                var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
+                Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+                App.Activate(failed, 0);
+                App.ClickMenu(Forms.DeviceDetailsForm, "backMenuItem");
+                App.Activate(failed, 1);
+                Forms.DeviceDetailsForm.AlarmsClick();
+                var alarms = App.Get<ListView>(Forms.AlarmsForm, "alarmsListView");
+                Ui.WaitFor(() => alarms.Items.Count == 21, "the alarms");
+                App.Activate(alarms, 1);
+                Forms.AlarmDetailsForm.HistoryClick();
+
+                var devices = App.Get<ListView>(history, "devicesListView");
+                Assert.False(App.Get<Label>(history, "noDevicesLabel").Visible);
+                Assert.Equal(new[] { "app-server-01", "10.0.2.3", "1 Critical" }, App.Row(devices, 0));
+                Assert.Equal("access-switch-01", devices.Items[1].Text);
+                App.Get<TabControl>(history, "historyTabControl").SelectedIndex = 1;
+                Assert.Equal(new[] { "edge-firewall-02", "Service HTTP not responding", "07-12-26 20:59:00" },
+                    App.Row(App.Get<ListView>(history, "alarmsListView"), 0));
+
+                App.Get<TabControl>(history, "historyTabControl").SelectedIndex = 0;
+                App.Activate(devices, 1);
+                Assert.True(Forms.DeviceDetailsForm.Visible);
+                Assert.Equal("NorvaVo - access-switch-01", App.Text(Forms.DeviceDetailsForm, "titleLabel"));
+            });
+        }
+
+        [Fact]
+        public void AboutShowsServerAndClientVersionsUntilClosed()
+        {
+            Ui.Run(() =>
+            {
+                App.Restart(_stub);
+                App.ClickMenu(Forms.LoginForm, "aboutMenuItem");
+                var about = App.Get<NorvaVo.Components.AboutWindow.AboutWindow>(Forms.LoginForm, "aboutWindow");
+
+                Assert.True(about.Visible);
+                Ui.WaitFor(() => about.aboutServerVersionLabel.Text == "NMS 5.2.1", "the server's version");
+                Assert.Equal("1.0.0", about.aboutClientVersionLabel.Text);
+
+                App.Click(about, "aboutCloseButton");
+                Assert.False(about.Visible);
+            });
+        }
+
+        [Fact]
+        public void BackReturnsToTheScreenBeforeAndHomeToTheMainMenu()
+        {
+            Ui.Run(() =>
+            {
+                App.LogIn(_stub);
+                App.ClickMenu(Forms.MenuForm, "devicesMenuItem");
+                App.ClickMenu(Forms.DevicesForm, "alarmsMenuItem");
+                Assert.True(Forms.AlarmsForm.Visible);
+
+                App.ClickMenu(Forms.AlarmsForm, "backMenuItem");
+                Assert.True(Forms.DevicesForm.Visible);
+                Assert.False(Forms.AlarmsForm.Visible);
+                App.ClickMenu(Forms.DevicesForm, "backMenuItem");
+                Assert.True(Forms.MenuForm.Visible);
+
+                App.ClickMenu(Forms.MenuForm, "alarmsMenuItem");
+                App.ClickMenu(Forms.AlarmsForm, "settingsMenuItem");
+                App.ClickMenu(Forms.SettingsForm, "backMenuItem");
+                Assert.True(Forms.AlarmsForm.Visible);
+                App.ClickMenu(Forms.AlarmsForm, "homeMenuItem");
+                Assert.True(Forms.MenuForm.Visible);
+                Assert.False(Forms.AlarmsForm.Visible);
+                Assert.Throws<InvalidOperationException>(() => Forms.PeekForm);
+            });
+        }
+
+        [Fact]
+        public void LogoutEndsTheSessionClearsTheDataAndShowsTheLoginScreen()
+        {
+            Ui.Run(() =>
+            {
+                App.LogIn(_stub);
+                Forms.MenuForm.DevicesClick();
+                App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
+                var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
+                Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+
+                App.ClickMenu(Forms.DevicesForm, "logMenuItem");
+                Ui.WaitFor(() => Forms.LoginForm.Visible, "the login screen");
+
+                Assert.False(Forms.DevicesForm.Visible);
+                Assert.Empty(failed.Items);
+                Assert.Equal("", App.Text(Forms.MenuForm, "statusUpLabel"));
+                Assert.Null(WebServiceCreator.Instance.NetworkStatusMDTO);
+                Assert.Empty(WebServiceHistory.Instance.DevicesList);
+                int count = -1;
+                WebServiceCreator.Instance.GetDevicesCountByFilter(1, ref count);
+                Assert.Equal(-1, count);
+            });
+        }
     }
 }

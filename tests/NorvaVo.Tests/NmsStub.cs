@@ -24,12 +24,9 @@ namespace NorvaVo.Tests
 
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
                 "../../../../../stubs/NmsServer/bin/Debug/net48/NmsServer.exe"));
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port)
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            _process.StandardOutput.ReadLine();
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false });
+            while (!Listening())
+                Thread.Sleep(50);
 
             Url = "http://localhost:" + Port;
             Use();
@@ -40,6 +37,19 @@ namespace NorvaVo.Tests
         {
             WebServiceCreator.Instance.WebServiceNmsUrl = Url;
             WebServiceCreator.Instance.SetWebServiceNmsUrl();
+        }
+
+        private bool Listening()
+        {
+            try
+            {
+                using (new TcpClient("localhost", Port))
+                    return true;
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
         }
 
         public int Port { get; private set; }

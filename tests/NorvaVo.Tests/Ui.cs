@@ -16,6 +16,8 @@ namespace NorvaVo.Tests
 
         static Ui()
         {
+            // as Program.Main: no synchronization context is left on the threads that show a message box
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             var thread = new Thread(() =>
             {
                 foreach (Action action in Work.GetConsumingEnumerable())
@@ -48,7 +50,8 @@ namespace NorvaVo.Tests
             while (!condition())
             {
                 if (DateTime.Now > end)
-                    throw new TimeoutException("Timed out waiting for " + what);
+                    throw new TimeoutException("Timed out waiting for " + what + string.Concat(Application.OpenForms.Cast<Form>()
+                        .Where(f => f.GetType().Name == "MessageBoxForm").Select(f => "; message box: " + MessageText(f))));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
@@ -65,7 +68,7 @@ namespace NorvaVo.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
                 if (box == null || text != null)
                     return;
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                text = MessageText(box);
                 box.BeginInvoke(new MethodInvoker(box.Close));
             };
             timer.Start();
@@ -78,6 +81,11 @@ namespace NorvaVo.Tests
                 timer.Dispose();
             }
             return text;
+        }
+
+        private static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 using NorvaVo.WebService;
 using Xunit;
 
@@ -10,24 +9,28 @@ namespace NorvaVo.Tests
     /// </summary>
     public class WebServiceFaultTests : IClassFixture<NmsStub>
     {
-        private static IAsyncResult Answer(Action<AsyncCallback> call)
-        {
-            IAsyncResult result = null;
-            call(asResult => result = asResult);
-            Ui.WaitFor(() => result != null, "the server's answer");
-            return result;
-        }
-
         [Fact]
         public void WrongPasswordIsRefusedWithAWarning()
         {
             Ui.Run(() =>
             {
-                IAsyncResult result = Answer(callback => WebServiceCreator.Instance.AsyncLogin("admin", "wrong", callback));
-                Task login = Task.Run(() => WebServiceCreator.Instance.LoginCallBack(result));
+                bool? thrown = null;
+                WebServiceCreator.Instance.AsyncLogin("admin", "wrong", asResult =>
+                {
+                    try
+                    {
+                        WebServiceCreator.Instance.LoginCallBack(asResult);
+                        thrown = false;
+                    }
+                    catch (Exception)
+                    {
+                        thrown = true;
+                    }
+                });
 
                 Assert.Equal("Username or password is invalid.", Ui.CloseMessageBox());
-                Assert.ThrowsAny<Exception>(() => login.Wait());
+                Ui.WaitFor(() => thrown != null, "the login callback");
+                Assert.True(thrown);
             });
         }
 
@@ -36,11 +39,15 @@ namespace NorvaVo.Tests
         {
             Ui.Run(() =>
             {
-                IAsyncResult result = Answer(callback => WebServiceCreator.Instance.GetAsyncNetworkStatus(callback));
-                Task status = Task.Run(() => WebServiceCreator.Instance.NetworkStatusCallBack(result));
+                bool done = false;
+                WebServiceCreator.Instance.GetAsyncNetworkStatus(asResult =>
+                {
+                    WebServiceCreator.Instance.NetworkStatusCallBack(asResult);
+                    done = true;
+                });
 
                 Assert.Equal("Session is invalid. Logout and login again.", Ui.CloseMessageBox());
-                status.Wait();
+                Ui.WaitFor(() => done, "the network status callback");
                 Assert.Null(WebServiceCreator.Instance.NetworkStatusMDTO);
             });
         }
