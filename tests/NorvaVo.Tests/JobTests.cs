@@ -26,6 +26,16 @@ namespace NorvaVo.Tests
             get { return FormsCreator.Instance; }
         }
 
+        /// <summary>Opens Devices on its Failed tab and waits for the failed devices.</summary>
+        private static ListView OpenFailedDevices(TemplateForm from)
+        {
+            from.DevicesClick();
+            App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
+            var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
+            Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+            return failed;
+        }
+
         [Fact]
         public void StartShowsLoginScreenWithLoginDisabledUntilBothFieldsAreTyped()
         {
@@ -240,10 +250,7 @@ namespace NorvaVo.Tests
             Ui.Run(() =>
             {
                 App.LogIn(_stub);
-                Forms.MenuForm.DevicesClick();
-                App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
-                var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
-                Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+                var failed = OpenFailedDevices(Forms.MenuForm);
                 App.Activate(failed, 3);
 
                 var details = Forms.DeviceDetailsForm;
@@ -336,10 +343,7 @@ namespace NorvaVo.Tests
                 App.Get<TabControl>(history, "historyTabControl").SelectedIndex = 1;
                 Assert.True(App.Get<Label>(history, "noAlarmsLabel").Visible);
 
-                history.DevicesClick();
-                App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
-                var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
-                Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+                var failed = OpenFailedDevices(history);
                 App.Activate(failed, 0);
                 App.ClickMenu(Forms.DeviceDetailsForm, "backMenuItem");
                 App.Activate(failed, 1);
@@ -415,10 +419,7 @@ namespace NorvaVo.Tests
             Ui.Run(() =>
             {
                 App.LogIn(_stub);
-                Forms.MenuForm.DevicesClick();
-                App.Get<TabControl>(Forms.DevicesForm, "devicesTabControl").SelectedIndex = 0;
-                var failed = App.Get<ListView>(Forms.DevicesForm, "failedDevicesListView");
-                Ui.WaitFor(() => failed.Items.Count == 12, "the failed devices");
+                var failed = OpenFailedDevices(Forms.MenuForm);
 
                 App.ClickMenu(Forms.DevicesForm, "logMenuItem");
                 Ui.WaitFor(() => Forms.LoginForm.Visible, "the login screen");
