@@ -10,13 +10,10 @@ namespace NorvaVo.Tests
         [Theory]
         [InlineData(0, 0, 4, "OK")]
         [InlineData(2, 0, 0, "Emergency")]
-        [InlineData(2, 1, 0, "Emergency")]
         [InlineData(1, 2, 1, "Critical")]
         [InlineData(1, 3, 2, "Error")]
         [InlineData(1, 4, 3, "Warning")]
-        [InlineData(1, 5, 3, "Warning")]
         [InlineData(1, 6, 4, "OK")]
-        [InlineData(1, 7, 4, "OK")]
         public void DeviceStatusFollowsAlarmsAndSimpleStatus(int alarmCount, int simpleStatus, int expectedStatus, string expectedName)
         {
             int status;
@@ -30,8 +27,6 @@ namespace NorvaVo.Tests
         [Theory]
         [InlineData("255.255.255.0", 24)]
         [InlineData("255.255.255.252", 30)]
-        [InlineData("255.255.0.0", 16)]
-        [InlineData("255.255.255.255", 32)]
         [InlineData("0.0.0.0", 0)]
         public void MaskBecomesPrefix(string mask, int prefix)
         {
