@@ -10,7 +10,9 @@ using Xunit;
 namespace NorvaVo.Tests
 {
     /// <summary>
-    /// The jobs of JOBS.md, each from the program's start through its own forms, against the stub NMS server.
+    /// The program's jobs (start, log in, remember me, settings, language, main menu, devices, device details,
+    /// alarms, alarm details, history, about, navigation, logout), each from the program's start through its
+    /// own forms, against the stub NMS server.
     /// </summary>
     public class JobTests : IClassFixture<NmsStub>
     {
@@ -261,7 +263,7 @@ namespace NorvaVo.Tests
                 Assert.Equal("Router", App.Text(details, "summaryTypeLabel"));
                 Assert.Equal("Cisco 7206VXR", App.Text(details, "summaryModelLabel"));
                 Assert.Equal("Core", App.Text(details, "summaryCategoryLabel"));
-                Assert.EndsWith("% (30 days)", App.Text(details, "summaryAvailibiltyLabel"));
+                Assert.Equal("99.08% (30 days)", App.Text(details, "summaryAvailibiltyLabel"));
                 Assert.Equal("WARNING", App.Text(details, "summaryStatusLabel"));
 
                 var tabs = App.Get<TabControl>(details, "deviceDetailsTabControl");

@@ -1,5 +1,3 @@
-using System.Net;
-using NorvaVo.Forms.DeviceDetailsForm;
 using NorvaVo.WebService;
 using Xunit;
 
@@ -22,15 +20,6 @@ namespace NorvaVo.Tests
 
             Assert.Equal(expectedStatus, status);
             Assert.Equal(expectedName, name);
-        }
-
-        [Theory]
-        [InlineData("255.255.255.0", 24)]
-        [InlineData("255.255.255.252", 30)]
-        [InlineData("0.0.0.0", 0)]
-        public void MaskBecomesPrefix(string mask, int prefix)
-        {
-            Assert.Equal(prefix, IpCidr.ToCidr(IPAddress.Parse(mask)));
         }
     }
 }

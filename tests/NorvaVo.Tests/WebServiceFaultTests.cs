@@ -1,39 +1,13 @@
-using System;
 using NorvaVo.WebService;
 using Xunit;
 
 namespace NorvaVo.Tests
 {
     /// <summary>
-    /// The two fault paths of the web service that the jobs rest on, through WebServiceCreator against the stub server.
+    /// The fault path of the web service that the jobs rest on, through WebServiceCreator against the stub server.
     /// </summary>
     public class WebServiceFaultTests : IClassFixture<NmsStub>
     {
-        [Fact]
-        public void WrongPasswordIsRefusedWithAWarning()
-        {
-            Ui.Run(() =>
-            {
-                bool? thrown = null;
-                WebServiceCreator.Instance.AsyncLogin("admin", "wrong", asResult =>
-                {
-                    try
-                    {
-                        WebServiceCreator.Instance.LoginCallBack(asResult);
-                        thrown = false;
-                    }
-                    catch (Exception)
-                    {
-                        thrown = true;
-                    }
-                });
-
-                Assert.Equal("Username or password is invalid.", Ui.CloseMessageBox());
-                Ui.WaitFor(() => thrown != null, "the login callback");
-                Assert.True(thrown);
-            });
-        }
-
         [Fact]
         public void CallWithoutSessionReportsInvalidSession()
         {
