@@ -41,15 +41,13 @@ namespace NorvaVo.Tests
                 Assert.Equal(23, WebServiceHistory.Instance.AlarmsList[0].id);
 
                 Assert.True(App.Get<Button>(details, "assignAlarmButton").Enabled);
-                App.Click(details, "assignAlarmButton");
-                Assert.Equal("The alarm is assigned to you.", Ui.CloseMessageBox());
+                Assert.Equal("The alarm is assigned to you.", Ui.CloseMessageBox(() => App.Click(details, "assignAlarmButton")));
                 Ui.WaitFor(() => App.Text(details, "assignedToLabel") == "admin", "the alarm assigned");
                 Assert.Equal("Assigned", App.Text(details, "statusLabel"));
                 Assert.False(App.Get<Button>(details, "assignAlarmButton").Enabled);
 
                 Assert.True(App.Get<Button>(details, "clearAlarmButton").Enabled);
-                App.Click(details, "clearAlarmButton");
-                Assert.Equal("The alarm is cleared.", Ui.CloseMessageBox());
+                Assert.Equal("The alarm is cleared.", Ui.CloseMessageBox(() => App.Click(details, "clearAlarmButton")));
                 Ui.WaitFor(() => App.Text(details, "statusLabel") == "Cleared", "the alarm cleared");
                 Assert.False(App.Get<Button>(details, "clearAlarmButton").Enabled);
             });

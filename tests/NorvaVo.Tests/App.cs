@@ -111,12 +111,13 @@ namespace NorvaVo.Tests
             Click(Forms.LoginForm, "loginButton");
         }
 
-        /// <summary>Logs in as admin and waits for the main menu's network status.</summary>
+        /// <summary>Logs in as admin and waits for the main menu's network status and the server information.</summary>
         public static void LogIn(NmsStub stub)
         {
             Restart(stub);
             TypeLogin("admin", "admin");
-            Ui.WaitFor(() => Forms.MenuForm.Visible && Text(Forms.MenuForm, "statusUpLabel") != "", "the main menu");
+            Ui.WaitFor(() => Forms.MenuForm.Visible && Text(Forms.MenuForm, "statusUpLabel") != ""
+                && WebServiceCreator.Instance.ServerInfoMDTO != null, "the main menu");
         }
     }
 }

@@ -79,9 +79,8 @@ namespace NorvaVo.Tests
             Ui.Run(() =>
             {
                 App.Restart(_stub);
-                App.TypeLogin("admin", "wrong");
 
-                Assert.Equal("Username or password is invalid.", Ui.CloseMessageBox());
+                Assert.Equal("Username or password is invalid.", Ui.CloseMessageBox(() => App.TypeLogin("admin", "wrong")));
                 Ui.WaitFor(() => App.Text(Forms.LoginForm, "passwordTextBox") == "", "the password to be emptied");
                 Assert.Equal("admin", App.Text(Forms.LoginForm, "usernameTextBox"));
                 Assert.False(Forms.MenuForm.Visible);
@@ -96,9 +95,8 @@ namespace NorvaVo.Tests
                 App.Restart(_stub);
                 WebServiceCreator.Instance.WebServiceNmsUrl = "http://localhost:1";
                 WebServiceCreator.Instance.SetWebServiceNmsUrl();
-                App.TypeLogin("admin", "admin");
 
-                string message = Ui.CloseMessageBox();
+                string message = Ui.CloseMessageBox(() => App.TypeLogin("admin", "admin"));
                 Assert.False(string.IsNullOrEmpty(message));
                 Assert.NotEqual("Username or password is invalid.", message);
                 Ui.WaitFor(() => App.Text(Forms.LoginForm, "passwordTextBox") == "", "the password to be emptied");

@@ -58,8 +58,11 @@ namespace NorvaVo.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Waits for the message box that a job shows, closes it and returns its message.</summary>
-        public static string CloseMessageBox()
+        /// <summary>
+        /// Runs the action that shows a message box, waits for the box, closes it and returns its message;
+        /// the closing timer starts first, as the box may be shown on this thread before the action returns.
+        /// </summary>
+        public static string CloseMessageBox(Action showing)
         {
             string text = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -74,6 +77,7 @@ namespace NorvaVo.Tests
             timer.Start();
             try
             {
+                showing();
                 WaitFor(() => text != null && !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"), "a message box");
             }
             finally

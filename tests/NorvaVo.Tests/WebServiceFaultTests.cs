@@ -14,13 +14,12 @@ namespace NorvaVo.Tests
             Ui.Run(() =>
             {
                 bool done = false;
-                WebServiceCreator.Instance.GetAsyncNetworkStatus(asResult =>
-                {
-                    WebServiceCreator.Instance.NetworkStatusCallBack(asResult);
-                    done = true;
-                });
-
-                Assert.Equal("Session is invalid. Logout and login again.", Ui.CloseMessageBox());
+                Assert.Equal("Session is invalid. Logout and login again.", Ui.CloseMessageBox(() =>
+                    WebServiceCreator.Instance.GetAsyncNetworkStatus(asResult =>
+                    {
+                        WebServiceCreator.Instance.NetworkStatusCallBack(asResult);
+                        done = true;
+                    })));
                 Ui.WaitFor(() => done, "the network status callback");
                 Assert.Null(WebServiceCreator.Instance.NetworkStatusMDTO);
             });
