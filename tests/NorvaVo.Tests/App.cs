@@ -74,14 +74,20 @@ namespace NorvaVo.Tests
             return listView.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
         }
 
+        /// <summary>Pumps the UI thread until no web service call is pending (ProgressBar's count is 0).</summary>
+        public static void WaitForCalls(string what)
+        {
+            FieldInfo pending = typeof(NorvaVo.Forms.ProgressBar).GetField("_statusBarCounter", BindingFlags.NonPublic | BindingFlags.Static);
+            Ui.WaitFor(() => (int)pending.GetValue(null) == 0, what);
+        }
+
         /// <summary>
         /// Back to a start: English, nothing loaded, the login screen shown and the client pointed at the stub;
         /// login.dat and settings.dat are deleted unless kept.
         /// </summary>
         public static void Restart(NmsStub stub, bool keepDataFiles = false)
         {
-            FieldInfo pending = typeof(NorvaVo.Forms.ProgressBar).GetField("_statusBarCounter", BindingFlags.NonPublic | BindingFlags.Static);
-            Ui.WaitFor(() => (int)pending.GetValue(null) == 0, "the calls of the test before");
+            WaitForCalls("the calls of the test before");
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Hide();
             if (!keepDataFiles)

@@ -209,6 +209,7 @@ namespace NorvaVo.Tests
                 App.Click(App.Get<Control>(menu, "aboutImageButton"), "imageButtonPictureBox");
                 Assert.True(App.Get<Control>(menu, "aboutWindow").Visible);
 
+                App.WaitForCalls("the screens' calls");
                 App.Click(App.Get<Control>(menu, "logoutImageButton"), "imageButtonPictureBox");
                 Ui.WaitFor(() => Forms.LoginForm.Visible, "the login screen");
             });
