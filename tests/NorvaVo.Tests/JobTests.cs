@@ -124,6 +124,13 @@ namespace NorvaVo.Tests
                 App.Call(Forms.LoginForm, "LoginForm_Load", null, EventArgs.Empty);
                 Assert.Equal("", App.Text(Forms.LoginForm, "usernameTextBox"));
                 Assert.Equal("", App.Text(Forms.LoginForm, "passwordTextBox"));
+
+                App.TypeLogin("łukasz", "hasło");
+                Ui.WaitFor(() => Forms.MenuForm.Visible, "the main menu");
+                App.Restart(_stub, true);
+                App.Call(Forms.LoginForm, "LoginForm_Load", null, EventArgs.Empty);
+                Assert.Equal("łukasz", App.Text(Forms.LoginForm, "usernameTextBox"));
+                Assert.Equal("hasło", App.Text(Forms.LoginForm, "passwordTextBox"));
             });
         }
 

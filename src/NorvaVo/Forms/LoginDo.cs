@@ -53,8 +53,8 @@ namespace NorvaVo.Forms
 
         public byte[] DataObjectToByte()
         {
-            string per = _userName + ";" + _password;
-            return Encoding.ASCII.GetBytes(per);
+            string per = Uri.EscapeDataString(_userName) + ";" + _password;
+            return Encoding.UTF8.GetBytes(per);
         }
 
         public void ByteToDataObject(string data)
@@ -62,7 +62,7 @@ namespace NorvaVo.Forms
             char[] delimiterChars = { ';' };
             string[] words = data.Split(delimiterChars, 2);
 
-            _userName = words[0];
+            _userName = Uri.UnescapeDataString(words[0]);
             _password = words[1];
         }
 
