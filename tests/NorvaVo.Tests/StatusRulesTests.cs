@@ -1,3 +1,5 @@
+using System.Threading;
+using NorvaVo.Forms;
 using NorvaVo.WebService;
 using Xunit;
 
@@ -20,6 +22,30 @@ namespace NorvaVo.Tests
 
             Assert.Equal(expectedStatus, status);
             Assert.Equal(expectedName, name);
+        }
+
+        [Fact]
+        public void StatusBarTurnedOnByOneThreadIsTurnedOffByAnother()
+        {
+            var turnedOn = new ManualResetEventSlim();
+            var turnedOff = new ManualResetEventSlim();
+            var callThread = new Thread(() =>
+            {
+                ProgressBar.TurnOnStatusBar();
+                turnedOn.Set();
+                turnedOff.Wait();
+            });
+            callThread.Start();
+            turnedOn.Wait();
+            try
+            {
+                Ui.Run(ProgressBar.TurnOffStatusBar);
+            }
+            finally
+            {
+                turnedOff.Set();
+                callThread.Join();
+            }
         }
     }
 }

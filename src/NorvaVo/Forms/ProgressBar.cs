@@ -8,7 +8,7 @@ namespace NorvaVo.Forms
         #region Variables And Consts
 
         private static readonly Mutex StatusBarMutex = new Mutex();
-        public static Mutex StatusBarStateMutex = new Mutex();
+        public static Semaphore StatusBarStateMutex = new Semaphore(1, 1);
         private static int _statusBarCounter;
 
         #endregion
@@ -39,7 +39,7 @@ namespace NorvaVo.Forms
             {
                 Cursor.Current = Cursors.Default;
                 _statusBarCounter = 0;
-                StatusBarStateMutex.ReleaseMutex();
+                StatusBarStateMutex.Release();
             }
             StatusBarMutex.ReleaseMutex();
         }
