@@ -122,7 +122,7 @@ namespace NorvaVo.WebService
         {
             string exceptionMessage = "";
 
-            switch (ex.Message)
+            switch (ex is InvalidCastException ? "InvalidCastException" : ex.Message)
             {
                 case "FAULT_AUTENTICATION_FAILED":
                     switch (LanguageCreator.Instance.LanguageShortcut)
@@ -309,7 +309,7 @@ namespace NorvaVo.WebService
                 {
                     var response = _webService.EndgetAlarms(asResult);
 
-                    var mergedAlarms = _alarmMDTO.Concat(response);
+                    var mergedAlarms = _alarmMDTO.Concat(response ?? new AlarmMDTO[0]);
                     _alarmMDTO = mergedAlarms.ToArray();
                 }
             }
@@ -465,7 +465,7 @@ namespace NorvaVo.WebService
                 {
                     var response = _webService.EndgetDevicesByFilter(asResult);
 
-                    var mergedDevices = _failedDeviceMDTO.Concat(response);
+                    var mergedDevices = _failedDeviceMDTO.Concat(response ?? new DeviceMDTO[0]);
                     _failedDeviceMDTO = mergedDevices.ToArray();
                 }
                 else if (asResult.AsyncState.ToString() == "getAllDevices")
@@ -477,7 +477,7 @@ namespace NorvaVo.WebService
                 {
                     var response = _webService.EndgetDevicesByFilter(asResult);
 
-                    var mergedDevices = _allDeviceMDTO.Concat(response);
+                    var mergedDevices = _allDeviceMDTO.Concat(response ?? new DeviceMDTO[0]);
                     _allDeviceMDTO = mergedDevices.ToArray();
                 }
             }
@@ -552,8 +552,9 @@ namespace NorvaVo.WebService
 
                 WebServiceHistory.Instance.AddDeviceSensorsToHistory(id, _deviceSensorMDTO);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                WebServiceException(ex);
             }
         }
 

@@ -53,9 +53,10 @@ namespace NorvaVo.Forms
 
         public void Deserialize(ref IDataObject obj)
         {
+            FileStream fStream = null;
             try
             {
-                var fStream = new FileStream(_fileName, FileMode.Open, FileAccess.Read);
+                fStream = new FileStream(_fileName, FileMode.Open, FileAccess.Read);
 
                 var cryptoStream = new CryptoStream(fStream,
                     _desCryptoServiceProvider.CreateDecryptor(), CryptoStreamMode.Read);
@@ -70,6 +71,11 @@ namespace NorvaVo.Forms
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (fStream != null)
+                    fStream.Close();
             }
         }
 

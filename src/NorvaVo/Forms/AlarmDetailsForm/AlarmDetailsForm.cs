@@ -118,12 +118,16 @@ namespace NorvaVo.Forms.AlarmDetailsForm
             ProgressBar.TurnOnStatusBar();
             ClearData();
             Refresh();
-            WebServiceCreator.Instance.GetAsyncAlarmDetailsByAlarmID(_alarmId, AlarmDetailsAsyncCallBack);
+            long alarmId = _alarmId;
+            WebServiceCreator.Instance.GetAsyncAlarmDetailsByAlarmID(_alarmId,
+                asResult => AlarmDetailsAsyncCallBack(alarmId, asResult));
         }
 
-        private void AlarmDetailsAsyncCallBack(IAsyncResult asResult)
+        private void AlarmDetailsAsyncCallBack(long alarmId, IAsyncResult asResult)
         {
-            WebServiceCreator.Instance.AlarmDetailsCallBack(_alarmId, asResult);
+            WebServiceCreator.Instance.AlarmDetailsCallBack(alarmId, asResult);
+            if (alarmId != _alarmId && WebServiceHistory.Instance.IsAlarmDetailsInHistory(_alarmId))
+                WebServiceCreator.Instance.GetAlarmDetailsFromHistory(_alarmId);
             AddDataToAlarmForm();
         }
 

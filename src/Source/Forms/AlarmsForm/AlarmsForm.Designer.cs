@@ -539,6 +539,7 @@ namespace NorvaVo.Forms.AlarmsForm
             }
             else
             {
+                _alarmsDownloadEnabled = false;
                 ProgressBar.TurnOnStatusBar();
                 alarmsListView.Items.RemoveAt(alarmIndex);
 
