@@ -14,7 +14,7 @@ namespace NorvaVo.Components.AboutWindow
 			this.InitializeComponent();
 		}
 
-		private delegate void _showNmsVersion(bool isLoaded);
+		private delegate void ShowNmsVersionDelegate(bool isLoaded);
 
 		/* ============================ events ======================================================== */
 		private void AboutCloseButtonClick(object sender, EventArgs e)
@@ -48,7 +48,7 @@ namespace NorvaVo.Components.AboutWindow
 				this.aboutClientVersionLabel.Text = Resources.clientVersion;
 			}
 			else
-				this.Invoke(new _showNmsVersion(this.ShowNmsVersion), new object[] {isLoaded});
+				this.Invoke(new ShowNmsVersionDelegate(this.ShowNmsVersion), new object[] {isLoaded});
 		}
 
 		public void GetNmsVersion()

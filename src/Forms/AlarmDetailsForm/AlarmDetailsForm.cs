@@ -131,7 +131,7 @@ namespace NorvaVo.Forms.AlarmDetailsForm
             AddDataToAlarmForm();
         }
 
-        private delegate void AddDeviceDetailsDataToForm();
+        private delegate void AddAlarmDetailsDataToForm();
 
         private void AddDataToAlarmForm()
         {
@@ -181,11 +181,11 @@ namespace NorvaVo.Forms.AlarmDetailsForm
             }
             else
             {
-                Invoke(new AddDeviceDetailsDataToForm(AddDataToAlarmForm));
+                Invoke(new AddAlarmDetailsDataToForm(AddDataToAlarmForm));
             }
         }
 
-        public void AlarmsDetailsForm_Activated()
+        public void AlarmDetailsForm_Activated()
         {
             bool isItInHistory = WebServiceHistory.Instance.IsAlarmDetailsInHistory(_alarmId);
             if (!isItInHistory)

@@ -535,7 +535,7 @@ namespace NorvaVo.Forms.AlarmsForm
 
                 FormsCreator.Instance.AlarmDetailsForm.Show();
                 Hide();
-                FormsCreator.Instance.AlarmDetailsForm.AlarmsDetailsForm_Activated();
+                FormsCreator.Instance.AlarmDetailsForm.AlarmDetailsForm_Activated();
             }
             else
             {

@@ -1066,7 +1066,7 @@ namespace NorvaVo.Forms.DeviceDetailsForm
             FormsCreator.Instance.AlarmDetailsForm.Show();
             Hide();
 
-            FormsCreator.Instance.AlarmDetailsForm.AlarmsDetailsForm_Activated();
+            FormsCreator.Instance.AlarmDetailsForm.AlarmDetailsForm_Activated();
         }
 
         private void DeviceDetailsForm_Resize(object sender, EventArgs e)

@@ -131,7 +131,7 @@ namespace NorvaVo.Forms.DevicesForm
                 allDevicesListView.Items.RemoveAt(selectedListViewItem);
                 _allDevicesOffset += Count;
                 WebServiceCreator.Instance.GetAsyncDevicesByFilter(true, 1, _allDevicesOffset, Count,
-                    AsyncCallBack);
+                    DevicesAsyncCallBack);
             }
         }
 
@@ -160,7 +160,7 @@ namespace NorvaVo.Forms.DevicesForm
                 failedDevicesListView.Items.RemoveAt(selectedListViewItem);
                 _failedDevicesOffset += Count;
                 WebServiceCreator.Instance.GetAsyncDevicesByFilter(true, 0, _failedDevicesOffset, Count,
-                    AsyncCallBack);
+                    DevicesAsyncCallBack);
             }
         }
 
@@ -182,7 +182,7 @@ namespace NorvaVo.Forms.DevicesForm
                 _getMoreAllDevicesIndex = -1;
 
                 WebServiceCreator.Instance.GetAsyncDevicesByFilter(false, 1, _allDevicesOffset, Count,
-                    AsyncCallBack);
+                    DevicesAsyncCallBack);
             }
             else if (index == (int)DeviceTabPage.FailedDevices && _failedDevicesDownloadEnabled)
             {
@@ -198,11 +198,11 @@ namespace NorvaVo.Forms.DevicesForm
                 _getMoreFailedDevicesIndex = -1;
 
                 WebServiceCreator.Instance.GetAsyncDevicesByFilter(false, 0, _failedDevicesOffset, Count,
-                    AsyncCallBack);
+                    DevicesAsyncCallBack);
             }
         }
 
-        private void AsyncCallBack(IAsyncResult asResult)
+        private void DevicesAsyncCallBack(IAsyncResult asResult)
         {
             WebServiceCreator.Instance.DevicesCallBack(asResult);
             AddDataToTabPage((string)asResult.AsyncState);
@@ -271,9 +271,9 @@ namespace NorvaVo.Forms.DevicesForm
                         if (WebServiceCreator.Instance.AllDeviceMDTO.Count() == Count + _allDevicesOffset &&
                             WebServiceCreator.Instance.AllDeviceMDTO.Count() != _allCountOfAllDevices)
                         {
-                            ListViewItem get = new ListViewItem(_getMoreDevicesText);
-                            allDevicesListView.Items.Add(get);
-                            _getMoreAllDevicesIndex = allDevicesListView.Items.IndexOf(get);
+                            ListViewItem getMoreDevicesItem = new ListViewItem(_getMoreDevicesText);
+                            allDevicesListView.Items.Add(getMoreDevicesItem);
+                            _getMoreAllDevicesIndex = allDevicesListView.Items.IndexOf(getMoreDevicesItem);
                         }
                         else
                             _getMoreAllDevicesIndex = -1;
@@ -300,9 +300,9 @@ namespace NorvaVo.Forms.DevicesForm
                         if (WebServiceCreator.Instance.FailedDeviceMDTO.Count() == Count + _failedDevicesOffset &&
                             WebServiceCreator.Instance.FailedDeviceMDTO.Count() != _allCountOfFailedDevices)
                         {
-                            ListViewItem get = new ListViewItem(_getMoreDevicesText);
-                            failedDevicesListView.Items.Add(get);
-                            _getMoreFailedDevicesIndex = failedDevicesListView.Items.IndexOf(get);
+                            ListViewItem getMoreDevicesItem = new ListViewItem(_getMoreDevicesText);
+                            failedDevicesListView.Items.Add(getMoreDevicesItem);
+                            _getMoreFailedDevicesIndex = failedDevicesListView.Items.IndexOf(getMoreDevicesItem);
                         }
                         else
                             _getMoreFailedDevicesIndex = -1;
@@ -318,15 +318,15 @@ namespace NorvaVo.Forms.DevicesForm
 
         private void AddDeviceToListView(DeviceMDTO device, ListView listView)
         {
-            int i;
+            int imageIndex;
             string status;
 
             ListViewItem listViewItem = new ListViewItem(device.name);
             listViewItem.SubItems.Add(device.address);
-            StatusCreator.GetDeviceStatus(device.simpleAlarmCount, device.simpleStatus, out i, out status);
-            listViewItem.ImageIndex = i;
+            StatusCreator.GetDeviceStatus(device.simpleAlarmCount, device.simpleStatus, out imageIndex, out status);
+            listViewItem.ImageIndex = imageIndex;
 
-            if (i == 4)
+            if (imageIndex == (int)StatusCreator.DeviceStatusId.Ok)
                 listViewItem.SubItems.Add(status);
             else
                 listViewItem.SubItems.Add(device.simpleAlarmCount + @" " + status);

@@ -240,7 +240,7 @@ namespace NorvaVo.Forms.HistoryForm
 
             Hide();
 
-            FormsCreator.Instance.AlarmDetailsForm.AlarmsDetailsForm_Activated();
+            FormsCreator.Instance.AlarmDetailsForm.AlarmDetailsForm_Activated();
         }
 
         #endregion

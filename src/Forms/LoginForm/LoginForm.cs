@@ -37,10 +37,10 @@ namespace NorvaVo.Forms.LoginForm
 		private void LoginForm_Load(object sender, EventArgs e)
 		{
 			//wczytuje login.dat
-			IDataObject settingsDo = new LoginDo();
+			IDataObject dataObject = new LoginDo();
 			var os = new ObjectSerializer("login.dat");
-			os.Deserialize(ref settingsDo);
-			var loginDo = (LoginDo)settingsDo;
+			os.Deserialize(ref dataObject);
+			var loginDo = (LoginDo)dataObject;
 			//wczytuje login i hasło
 			if (loginDo.UserName != "" & loginDo.Password != "")
 			{
@@ -49,15 +49,15 @@ namespace NorvaVo.Forms.LoginForm
 			}
 
 			// wczytuje dane połaczenia z settings.dat
-			settingsDo = new SettingsDo();
+			dataObject = new SettingsDo();
 			os = new ObjectSerializer("settings.dat");
-			os.Deserialize(ref settingsDo);
-			var logDo = (SettingsDo)settingsDo;
+			os.Deserialize(ref dataObject);
+			var settingsDo = (SettingsDo)dataObject;
 
-			if (logDo.Host != "" && logDo.Language != "")
+			if (settingsDo.Host != "" && settingsDo.Language != "")
 			{
-				WebServiceCreator.Instance.WebServiceNmsUrl = logDo.Host;
-				LanguageCreator.Instance.LanguageShortcut = (LanguageCreator.Language)Convert.ToInt16(logDo.Language);
+				WebServiceCreator.Instance.WebServiceNmsUrl = settingsDo.Host;
+				LanguageCreator.Instance.LanguageShortcut = (LanguageCreator.Language)Convert.ToInt16(settingsDo.Language);
 
 				try
 				{

@@ -114,7 +114,7 @@ namespace NorvaVo.Forms.MenuForm
             ClearData();
             ProgressBar.TurnOnStatusBar();
             WebServiceCreator.Instance.GetAsyncNetworkStatus(
-                new AsyncCallback(AsyncCallBack));
+                new AsyncCallback(NetworkStatusAsyncCallBack));
             
             if (WebServiceCreator.Instance.ServerInfoMDTO == null)
             {
@@ -136,7 +136,7 @@ namespace NorvaVo.Forms.MenuForm
 /// Metoda obsługująca zwrócenie wyniku z WebService.
 /// </summary>
 /// <param name="asResult">wynik operacji asynchronicznej</param>
-        private void AsyncCallBack(IAsyncResult asResult)
+        private void NetworkStatusAsyncCallBack(IAsyncResult asResult)
         {
             WebServiceCreator.Instance.NetworkStatusCallBack(asResult);
             AddStatusesToLabels();
