@@ -146,7 +146,7 @@ namespace NorvaVo.Forms.AlarmDetailsForm
                     severityLabel.Text = StatusCreator.AlarmSeverityNames[severity];
                     int status = WebServiceCreator.Instance.AlarmDetailsMDTO.status;
                     statusLabel.Text = StatusCreator.AlarmStatusNames[status];
-                    if (status == 2)
+                    if (status == (int)StatusCreator.AlarmStatusId.Cleared)
                     {
                         severityPictureBox.Image = alarmSeverityImageList.Images[7];
                     }

@@ -441,7 +441,7 @@ namespace NorvaVo.Forms.AlarmsForm
                             {
                                 alarmListViewItem.SubItems.Add(alarmMdto.createdOn.Value.AddHours(WebServiceCreator.Instance.ServerInfoMDTO.utcOffset).ToString("dd-MM-yy HH:mm:ss", LanguageCreator.Instance.Culture));
                             }
-                            if (alarmMdto.status == 2)
+                            if (alarmMdto.status == (int)StatusCreator.AlarmStatusId.Cleared)
                             {
                                 alarmListViewItem.ImageIndex = 7;
                             }

@@ -599,7 +599,7 @@ namespace NorvaVo.Forms.DeviceDetailsForm
                 alarmsListView.Items.Clear();
                 Refresh();
 
-                WebServiceCreator.Instance.GetAsyncAlarms(false, _deviceId, 0, -1, -1, 0, AlarmsAsyncCallBack);
+                WebServiceCreator.Instance.GetAsyncAlarms(false, _deviceId, (int)StatusCreator.AlarmStatusId.New, -1, -1, 0, AlarmsAsyncCallBack);
             }
         }
 
@@ -740,7 +740,7 @@ namespace NorvaVo.Forms.DeviceDetailsForm
                         {
                             var item = new ListViewItem(sens.name);
 
-                            if (sens.responseCode == 0)
+                            if (sens.responseCode == (int)StatusCreator.SensorStatusId.Success)
                             {
                                 item.SubItems.Add(sens.responseTime + " ms");
                             }
@@ -839,7 +839,7 @@ namespace NorvaVo.Forms.DeviceDetailsForm
                                     lastCounterDataValue = Math.Round(count.lastCounterDataValue.Value, 2);
                                 }
 
-                                if (count.responseCode == 0)
+                                if (count.responseCode == (int)StatusCreator.SensorStatusId.Success)
                                 {
                                     item.SubItems.Add(lastCounterDataValue + " " + count.graphType +
                                                       ", " + CounterTimeSpan(timeSpan));

@@ -342,9 +342,9 @@ namespace NorvaVo.Forms.DevicesForm
         public void DevicesFormActivated()
         {
             if ((allDevicesListView.Items.Count == 0 && _allDevicesDownloadEnabled && !noAllDevicesLabel.Visible &&
-                devicesTabControl.SelectedIndex == 1) ||
+                devicesTabControl.SelectedIndex == (int)DeviceTabPage.AllDevices) ||
                 (failedDevicesListView.Items.Count == 0 && _failedDevicesDownloadEnabled && !noFailedDevicesLabel.Visible &&
-                devicesTabControl.SelectedIndex == 0))
+                devicesTabControl.SelectedIndex == (int)DeviceTabPage.FailedDevices))
             {
                 RefreshClick();
             }

@@ -114,7 +114,7 @@ namespace NorvaVo.Forms.HistoryForm
                             StatusCreator.GetDeviceStatus(device.simpleAlarmCount, device.simpleStatus, out imageIndex, out statusMessage);
                             listViewItem.ImageIndex = imageIndex;
 
-                            if (imageIndex == 4)
+                            if (imageIndex == (int)StatusCreator.DeviceStatusId.Ok)
                             {
                                 listViewItem.SubItems.Add(statusMessage);
                             }
