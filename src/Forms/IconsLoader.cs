@@ -42,8 +42,7 @@ namespace NorvaVo.Forms
 		{
 			if (icon == Icons.AboutOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.about_off_16x16;
@@ -60,8 +59,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.AboutOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.about_on_16x16;
@@ -78,8 +76,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.AlarmsOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.alarms_off_16x16;
@@ -96,8 +93,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.AlarmsOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.alarms_on_16x16;
@@ -114,8 +110,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.DevicesOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.devices_off_16x16;
@@ -132,8 +127,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.DevicesOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.devices_on_16x16;
@@ -150,8 +144,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.HistoryOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.history_off_16x16;
@@ -168,8 +161,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.HistoryOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.history_on_16x16;
@@ -186,8 +178,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.LogoutOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.logout_off_16x16;
@@ -204,8 +195,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.LogoutOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.logout_on_16x16;
@@ -222,8 +212,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.SettingsOff)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.settings_off_16x16;
@@ -240,8 +229,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.SettingsOn)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.settings_on_16x16;
@@ -258,8 +246,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Alert)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.alert_16x16;
@@ -276,8 +263,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Critical)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.critical_16x16;
@@ -294,8 +280,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Emergency)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.emergency_16x16;
@@ -312,8 +297,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Error)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.error_16x16;
@@ -330,8 +314,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Info)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.info_16x16;
@@ -348,8 +331,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Notice)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.notice_16x16;
@@ -366,8 +348,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Unmanaged)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.unmanaged_16x16;
@@ -384,8 +365,7 @@ namespace NorvaVo.Forms
 
 			if (icon == Icons.Warning)
 			{
-				int sizeRecognizer = size.Width;
-				switch (sizeRecognizer)
+				switch (size.Width)
 				{
 					case 16:
 						return Properties.Resources.warning_16x16;

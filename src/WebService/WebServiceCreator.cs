@@ -239,7 +239,7 @@ namespace NorvaVo.WebService
                 _webServiceNmsVersion = null;
 
                 var response = _webService.getNmsVersion();
-                _webServiceNmsVersion = (response).@return;
+                _webServiceNmsVersion = response.@return;
             }
             catch (Exception)
             {
@@ -259,7 +259,7 @@ namespace NorvaVo.WebService
                 _webServiceNmsVersion = null;
 
                 var response = _webService.EndgetNmsVersion(asResult);
-                _webServiceNmsVersion = (response).@return;
+                _webServiceNmsVersion = response.@return;
             }
             catch (Exception)
             {
@@ -279,7 +279,7 @@ namespace NorvaVo.WebService
                 _serverInfoMDTO = null;
 
                 var response = _webService.EndgetNmsServerInfo(asResult);
-                _serverInfoMDTO = (response).@return;
+                _serverInfoMDTO = response.@return;
             }
             catch (Exception)
             {

@@ -355,8 +355,7 @@ namespace NorvaVo.WebService
         public object GetDeviceDetailsFromHistory(object key)
         {
             var hashTable = (DeviceDetailsHashTable)_deviceDetailsHashTable[key];
-            object result = hashTable.DeviceDetailsMDTO;
-            return result;
+            return hashTable.DeviceDetailsMDTO;
         }
 
         public void AddDeviceInterfacesToHistory(object key, object value)
@@ -381,8 +380,7 @@ namespace NorvaVo.WebService
         public object GetDeviceInterfacesFromHistory(object key)
         {
             var hashTable = (DeviceInterfacesHashTable)_deviceInterfacesHashTable[key];
-            object result = hashTable.DeviceInterfacesMDTO;
-            return result;
+            return hashTable.DeviceInterfacesMDTO;
         }
 
         public void AddDeviceSensorsToHistory(object key, object value)
@@ -407,8 +405,7 @@ namespace NorvaVo.WebService
         public object GetDeviceSensorsFromHistory(object key)
         {
             var hashTable = (DeviceSensorsHashTable)_deviceSensorsHashTable[key];
-            object result = hashTable.DeviceSensorsMDTO;
-            return result;
+            return hashTable.DeviceSensorsMDTO;
         }
 
         public void AddDeviceCountersToHistory(object key, object value)
@@ -433,8 +430,7 @@ namespace NorvaVo.WebService
         public object GetDeviceCountersFromHistory(object key)
         {
             var hashTable = (DeviceCountersHashTable)_deviceCountersHashTable[key];
-            object result = hashTable.DeviceCountersMDTO;
-            return result;
+            return hashTable.DeviceCountersMDTO;
         }
 
         public void AddDeviceAlarmsToHistory(object key, object value)
@@ -459,8 +455,7 @@ namespace NorvaVo.WebService
         public object GetDeviceAlarmsFromHistory(object key)
         {
             var hashTable = (DeviceAlarmsHashTable)_deviceAlarmsHashTable[key];
-            object result = hashTable.DeviceAlarmsMDTO;
-            return result;
+            return hashTable.DeviceAlarmsMDTO;
         }
 
         public void AddAlarmDetailsToHistory(object key, object value)
@@ -485,8 +480,7 @@ namespace NorvaVo.WebService
         public object GetAlarmDetailsFromHistory(object key)
         {
             var hashTable = (AlarmDetailsHashTable)_alarmDetailsHashTable[key];
-            object result = hashTable.AlarmDetailsMDTO;
-            return result;
+            return hashTable.AlarmDetailsMDTO;
         }
     }
 

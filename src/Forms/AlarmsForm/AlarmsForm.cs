@@ -451,7 +451,7 @@ namespace NorvaVo.Forms.AlarmsForm
                             }
                             alarmsListView.Items.Add(alarmListViewItem);
                         }
-                        if (((WebServiceCreator.Instance.AlarmMDTO.Count() == _offset + Count) && (WebServiceCreator.Instance.AlarmMDTO.Count() != _allAlarmsCount)))
+                        if (WebServiceCreator.Instance.AlarmMDTO.Count() == _offset + Count && WebServiceCreator.Instance.AlarmMDTO.Count() != _allAlarmsCount)
                         {
                             var getMoreAlarmsItem = new ListViewItem(_getMoreAlarmsText);
                             alarmsListView.Items.Add(getMoreAlarmsItem);

@@ -247,8 +247,7 @@ namespace NorvaVo.Forms.DevicesForm
             }
             else
             {
-                object[] o = {tabPage};
-                Invoke(new AddDeviceDelegate(AddDataToTabPage), o);
+                Invoke(new AddDeviceDelegate(AddDataToTabPage), new object[] {tabPage});
             }
         }
 

@@ -124,8 +124,7 @@ namespace NorvaVo.Forms.LoginForm
 		{
 			if (InvokeRequired)
 			{
-				var args = new object[] {isLogged};
-				Invoke(new LogDelegate(Log), args);
+				Invoke(new LogDelegate(Log), new object[] {isLogged});
 				return;
 			}
 
