@@ -8,7 +8,7 @@ namespace NorvaVo.Forms
         #region Variables And Consts
 
         private static readonly Mutex StatusBarMutex = new Mutex();
-        public static Semaphore StatusBarStateMutex = new Semaphore(1, 1);
+        public static Semaphore StatusBarStateSemaphore = new Semaphore(1, 1);
         private static int _statusBarCounter;
 
         #endregion
@@ -23,7 +23,7 @@ namespace NorvaVo.Forms
             if (_statusBarCounter <= 0)
             {
                 _statusBarCounter = 0;
-                StatusBarStateMutex.WaitOne();
+                StatusBarStateSemaphore.WaitOne();
             }
 
             _statusBarCounter++;
@@ -39,7 +39,7 @@ namespace NorvaVo.Forms
             {
                 Cursor.Current = Cursors.Default;
                 _statusBarCounter = 0;
-                StatusBarStateMutex.Release();
+                StatusBarStateSemaphore.Release();
             }
             StatusBarMutex.ReleaseMutex();
         }

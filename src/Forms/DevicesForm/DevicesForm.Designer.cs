@@ -114,9 +114,9 @@ namespace NorvaVo.Forms.DevicesForm
             // failedDevicesListView
             // 
             this.failedDevicesListView.Activation = System.Windows.Forms.ItemActivation.OneClick;
-            this.failedDevicesListView.Columns.Add(this.allDeviceColumnHeader);
-            this.failedDevicesListView.Columns.Add(this.allIpColumnHeader);
-            this.failedDevicesListView.Columns.Add(this.allStatusColumnHeader);
+            this.failedDevicesListView.Columns.Add(this.failedDeviceColumnHeader);
+            this.failedDevicesListView.Columns.Add(this.failedIpColumnHeader);
+            this.failedDevicesListView.Columns.Add(this.failedStatusColumnHeader);
             resources.ApplyResources(this.failedDevicesListView, "failedDevicesListView");
             this.failedDevicesListView.FullRowSelect = true;
             this.failedDevicesListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
@@ -152,9 +152,9 @@ namespace NorvaVo.Forms.DevicesForm
             // allDevicesListView
             // 
             this.allDevicesListView.Activation = System.Windows.Forms.ItemActivation.OneClick;
-            this.allDevicesListView.Columns.Add(this.failedDeviceColumnHeader);
-            this.allDevicesListView.Columns.Add(this.failedIpColumnHeader);
-            this.allDevicesListView.Columns.Add(this.failedStatusColumnHeader);
+            this.allDevicesListView.Columns.Add(this.allDeviceColumnHeader);
+            this.allDevicesListView.Columns.Add(this.allIpColumnHeader);
+            this.allDevicesListView.Columns.Add(this.allStatusColumnHeader);
             resources.ApplyResources(this.allDevicesListView, "allDevicesListView");
             this.allDevicesListView.FullRowSelect = true;
             this.allDevicesListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
