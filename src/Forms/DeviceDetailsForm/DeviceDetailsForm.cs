@@ -821,37 +821,37 @@ namespace NorvaVo.Forms.DeviceDetailsForm
                     {
                         noSensorsLabel.Visible = false;
 
-                        foreach (CounterMDTO count in WebServiceCreator.Instance.DeviceCounterMDTO)
+                        foreach (CounterMDTO counter in WebServiceCreator.Instance.DeviceCounterMDTO)
                         {
-                            var item = new ListViewItem(count.name);
+                            var item = new ListViewItem(counter.name);
                             DateTime now = DateTime.Now;
 
-                            if (count.lastCounterDataTime != null)
+                            if (counter.lastCounterDataTime != null)
                             {
                                 TimeSpan timeSpan =
                                     now.Subtract(
-                                        count.lastCounterDataTime.Value.AddHours(WebServiceCreator.Instance.ServerInfoMDTO.utcOffset));
+                                        counter.lastCounterDataTime.Value.AddHours(WebServiceCreator.Instance.ServerInfoMDTO.utcOffset));
 
                                 double lastCounterDataValue = 0;
 
-                                if (count.lastCounterDataValue != null)
+                                if (counter.lastCounterDataValue != null)
                                 {
-                                    lastCounterDataValue = Math.Round(count.lastCounterDataValue.Value, 2);
+                                    lastCounterDataValue = Math.Round(counter.lastCounterDataValue.Value, 2);
                                 }
 
-                                if (count.responseCode == (int)StatusCreator.SensorStatusId.Success)
+                                if (counter.responseCode == (int)StatusCreator.SensorStatusId.Success)
                                 {
-                                    item.SubItems.Add(lastCounterDataValue + " " + count.graphType +
+                                    item.SubItems.Add(lastCounterDataValue + " " + counter.graphType +
                                                       ", " + CounterTimeSpan(timeSpan));
                                 }
                                 else
                                 {
-                                    item.SubItems.Add(StatusCreator.SensorStatusNames[count.responseCode] +
+                                    item.SubItems.Add(StatusCreator.SensorStatusNames[counter.responseCode] +
                                                       ", " + CounterTimeSpan(timeSpan));
                                 }
                             }
 
-                            item.ImageIndex = count.responseCode;
+                            item.ImageIndex = counter.responseCode;
 
                             sensorsListView.Items.Add(item);
                         }
